@@ -18,9 +18,9 @@ namespace Example
         }
     }
 
-    public static class Program
+    internal static class Program
     {
-        public static void Main()
+        private static void Main()
         {
             Size size = new Size(3, 4);
             Size other = new Size(4, 3);
